@@ -35,7 +35,7 @@ namespace WindowTest.Pages
             builder.OpenComponent<TelerikWindow>(12);
             builder.AddAttribute(13, "Modal", true);
             builder.AddAttribute(14, "Centered", true);
-            builder.AddAttribute(15, "Size", (WindowSize?)WindowSize.Medium);
+            builder.AddAttribute(15, "Size", WindowSize.Medium);
             builder.AddAttribute(16, "Height", "600px");
             // Because of the early return, this is always true here.
             builder.AddAttribute(17, "Visible", WindowIsVisible);
